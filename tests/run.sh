@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
-# Builds everything and runs all tests under Mono, windows on a virtual X display.
+# Builds everything and runs all tests under Mono: windows on a virtual X display, serial lines on
+# ptys through the preloaded serial stand-in (stubs/serial); the tests start the device stand-ins.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build FactoryTest.sln
-xvfb-run -a dotnet test FactoryTest.sln --no-build
+LD_PRELOAD="$PWD/tests/FactoryTest.Tests/bin/Debug/net48/libptyserial.so" xvfb-run -a dotnet test tests/FactoryTest.Tests --no-build

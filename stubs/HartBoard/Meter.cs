@@ -1,0 +1,60 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace HartBoard
+{
+    /// <summary>An ammeter answering the text commands of its model's driver, in amperes.</summary>
+    class Meter
+    {
+        readonly string model;
+        readonly string amps;
+        readonly Stream output;
+        bool dcCurrent;
+
+        public Meter(string model, double amps, Stream output)
+        {
+            this.model = model.ToUpperInvariant();
+            this.amps = amps.ToString("0.000000E+00", CultureInfo.InvariantCulture);
+            this.output = output;
+        }
+
+        public void Run(Stream input)
+        {
+            var line = new StringBuilder();
+            int b;
+            while ((b = input.ReadByte()) >= 0)
+            {
+                if (b != '\n')
+                {
+                    if (b != '\r') line.Append((char)b);
+                    continue;
+                }
+                string reply = Answer(line.ToString().Trim().ToUpperInvariant());
+                line.Clear();
+                byte[] bytes = Encoding.ASCII.GetBytes(reply);
+                output.Write(bytes, 0, bytes.Length);
+                output.Flush();
+            }
+        }
+
+        string Answer(string command)
+        {
+            switch (model)
+            {
+                case "8808A":
+                    return command == "VAL1?" ? amps + "\r\n=>\r\n" : "=>\r\n";
+                case "DM3058":
+                    if (command == ":FUNCTION:CURRENT:DC") dcCurrent = true;
+                    if (command == ":FUNCTION?") return dcCurrent ? "DCI\n" : "DCV\n";
+                    return command == ":MEASURE:CURRENT:DC?" ? amps + "\n" : "";
+                case "34401A":
+                    return command == "READ?" ? amps + "\n" : "";
+                case "M3500A":
+                    return command == "READ?" ? amps + "," + amps + "," + amps + "\n" : "";
+            }
+            throw new ArgumentException("unknown meter " + model);
+        }
+    }
+}
