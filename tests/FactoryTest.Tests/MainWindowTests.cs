@@ -13,7 +13,7 @@ namespace FactoryTest.Tests
 {
     public class MainWindowTests
     {
-        public static global::FactoryTest.FactoryTest OpenWindow()
+        internal static global::FactoryTest.FactoryTest OpenWindow()
         {
             return Ui.Call(() =>
             {
@@ -23,7 +23,7 @@ namespace FactoryTest.Tests
             });
         }
 
-        public static void CloseWindow(Form window)
+        internal static void CloseWindow(Form window)
         {
             Ui.Post(() => window.Close());
             Ui.Answer(DialogResult.Yes);
