@@ -6,7 +6,10 @@ using System.Text;
 
 namespace HartBoard
 {
-    /// <summary>The board's HART side: the identity it answers command 0 with and the values it holds.</summary>
+    /// <summary>
+    /// The board's HART side: the identity it answers command 0 with, and the serial numbers that
+    /// command 130 reads back; the other values it is sent are only logged.
+    /// </summary>
     class Board
     {
         const byte ManufacturerId = 0x26, DeviceType = 0x51, Preambles = 5, HartRevision = 7;
@@ -16,7 +19,7 @@ namespace HartBoard
 
         readonly Stream output;
         readonly List<byte> received = new List<byte>();
-        string deviceSN = "", boardSN = "", sensorSN = "S00000000001", userSN = "";
+        string deviceSN = "", boardSN = "", sensorSN = "S00000000001";
 
         public Board(Stream output)
         {
@@ -109,8 +112,7 @@ namespace HartBoard
                     Log("device SN = " + deviceSN + ", board SN = " + boardSN + ", sensor SN = " + sensorSN);
                     return data;
                 case 125:
-                    userSN = Text(data, 0, 24);
-                    Log("user SN = " + userSN);
+                    Log("user SN = " + Text(data, 0, 24));
                     return data;
                 case 18:
                     Log("tag = " + Unpack(data, 0, 6) + ", descriptor = " + Unpack(data, 6, 12)

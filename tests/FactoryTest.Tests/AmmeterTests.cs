@@ -9,13 +9,6 @@ namespace FactoryTest.Tests
     /// <summary>FenvoVel.Ammeter with each model's stand-in, as the check sequence reads the minimum current.</summary>
     public class AmmeterTests
     {
-        private static Uart MeterLine(string port)
-        {
-            var uart = new Uart(new SerialPort(), 9600, 8, Parity.None, StopBits.One);
-            uart.SetPortName(port);
-            return uart;
-        }
-
         [Theory]
         [InlineData(Ammeter.AMMETER_8808A, "8808A")]
         [InlineData(Ammeter.AMMETER_DM3058, "DM3058")]
@@ -24,7 +17,7 @@ namespace FactoryTest.Tests
         {
             using (var meter = Device.Board("/dev/ttyUSB92", "--meter " + model + " --current 0.25"))
             {
-                var uart = MeterLine(meter.Port);
+                var uart = meter.Uart(9600, Parity.None);
                 Assert.True(Ammeter.InitConfig(uart, type));
                 float current;
                 Assert.True(Ammeter.ReadCurrent(uart, type, out current));
@@ -59,7 +52,7 @@ namespace FactoryTest.Tests
                     peer.Write("=>\r\n");
                 });
                 float current;
-                Assert.False(Ammeter.ReadCurrent(MeterLine(line.Port), Ammeter.AMMETER_8808A, out current));
+                Assert.False(Ammeter.ReadCurrent(line.Uart(9600, Parity.None), Ammeter.AMMETER_8808A, out current));
                 meter.Wait(1000);
                 Assert.Equal(0f, current);
             }

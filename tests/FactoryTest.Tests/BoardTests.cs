@@ -10,19 +10,12 @@ namespace FactoryTest.Tests
     /// <summary>The window's HART commands against the board stand-in, and the ways an exchange fails.</summary>
     public class BoardTests
     {
-        private static Uart HartLine(string port)
-        {
-            var uart = new Uart(new SerialPort(), 1200, 8, Parity.Odd, StopBits.One);
-            uart.SetPortName(port);
-            return uart;
-        }
-
         [Fact]
         public void HartCommands_WriteTheSerialNumbersThatTheBoardThenHolds()
         {
             using (var board = Device.Board("/dev/ttyUSB90"))
             {
-                var uart = HartLine(board.Port);
+                var uart = board.Uart(1200, Parity.Odd);
                 Assert.True(Bench.HartCmd0(uart));
                 Assert.Equal(new byte[] { 0x26, 0x51, 0x00, 0x30, 0x51 }, PubData.HartParam.longAddr);
                 Assert.Equal(0x3051, PubData.HartParam.devID);
@@ -46,16 +39,17 @@ namespace FactoryTest.Tests
         [Fact]
         public void DoCommand_FailsOnAnErrorCodeOrWhenNoBoardAnswers()
         {
+            Uart uart;
             using (var board = Device.Board("/dev/ttyUSB90"))
             {
-                var uart = HartLine(board.Port);
+                uart = board.Uart(1200, Parity.Odd);
                 Assert.True(Bench.HartCmd0(uart));
                 Assert.False(Hart.DoCommand(uart, PubData.HartParam.longAddr, 99, null, 0));
                 Assert.Equal(64, Hart.mHartFrame.respCode[0]);
                 Assert.False(Hart.DoCommand(uart, new byte[] { 0x26, 0x51, 0, 0, 0 }, 130, null, 0));
                 Assert.Equal(0, Hart.mRespLen);
             }
-            Assert.False(Bench.HartCmd0(HartLine("/dev/ttyUSB90")));
+            Assert.False(Bench.HartCmd0(uart));
         }
 
         [Fact]
@@ -75,7 +69,7 @@ namespace FactoryTest.Tests
                         peer.Write(reply, 0, reply.Length);
                     }
                 });
-                Assert.False(Bench.HartCmd0(HartLine(line.Port)));
+                Assert.False(Bench.HartCmd0(line.Uart(1200, Parity.Odd)));
                 Assert.True(device.Wait(1000));
                 Assert.Equal(reply.Length, Hart.mRespLen);
             }

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Threading;
+using FenvoVel;
 
 namespace FactoryTest.Tests
 {
@@ -35,6 +37,14 @@ namespace FactoryTest.Tests
             var line = new Device(port, "pty,link=" + peer + ",raw,echo=0") { peer = peer };
             for (int i = 0; i < 100 && !File.Exists(peer); i++) Thread.Sleep(50);
             return line;
+        }
+
+        /// <summary>A Uart on this port with the line settings the window gives its devices.</summary>
+        public Uart Uart(int baudRate, Parity parity)
+        {
+            var uart = new Uart(new SerialPort(), baudRate, 8, parity, StopBits.One);
+            uart.SetPortName(Port);
+            return uart;
         }
 
         /// <summary>What the board wrote to its log.</summary>
