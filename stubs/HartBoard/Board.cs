@@ -1,3 +1,7 @@
+/*
+ * Stand-in for the VL3051 / VL2051 board: the HART side that src/FenvoVel/Hart.cs and the window's
+ * HartCmd* methods talk to, each reply computed from the request and from what the board holds.
+ */
 using System;
 using System.Collections.Generic;
 using System.IO;

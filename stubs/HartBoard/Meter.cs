@@ -1,3 +1,7 @@
+/*
+ * Stand-in for the bench's ammeters: the 8808A, DM3058, 34401A and M3500A text commands that the
+ * drivers in src/FenvoVel/Ammeter.cs send, answered with the current given at the start.
+ */
 using System;
 using System.Globalization;
 using System.IO;

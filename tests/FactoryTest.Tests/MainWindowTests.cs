@@ -97,6 +97,7 @@ namespace FactoryTest.Tests
             {
                 // The test host is the program here: its log lies beside the host.
                 File.Delete(logFile);
+                if (!Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(logFile)).Any()) Directory.Delete(Path.GetDirectoryName(logFile));
             }
         }
     }
