@@ -221,6 +221,7 @@ namespace FactoryTest
                 {
                     VL3051_HART_Pass.Checked = result;
                     VL3051_HART_NG.Checked = !result;
+                    return;
                 }
                 mRunData.bUserConfirmed = true;
             }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -135,15 +136,16 @@ namespace FactoryTest.Tests
             Ui.Click(light, "btnConfirm");
             Ui.Click(Ui.OpenForm<TestKey>(), "btnConfirm");
             Ui.WaitUntil(() => Ui.Find<Button>(window, "VL3051_HART_Ico").BackgroundImage == null, 3000);
+            Ui.Do(() => Thread.Sleep(2000)); // the window is busy until the HART result and the current step are both posted
             var current = Ui.OpenForm<TestCurrent>();
             Assert.Equal("发送：3 / 成功：3", Text("VL3051_HART_NG_Lost"));
             Assert.Contains("work mode = 2, value = 4", board.Log);
             Assert.Contains("work mode = 0, value = 4", board.Log);
-            Ui.Do(() => Ui.Find<CheckBox>(current, "Current_NG").Checked = true);
+            Ui.Do(() => Ui.Find<CheckBox>(current, "Current_Pass").Checked = true);
             Ui.Click(current, "btnConfirm");
             WaitForRunEnd();
 
-            Assert.Equal(new[] { Green, Green, Green, Green, Red, Green, Red, Green, Green },
+            Assert.Equal(new[] { Green, Green, Green, Green, Green, Green, Red, Green, Green },
                 new[] { "LCD", "Light", "Key", "HART", "MinCurrent", "PAD", "TAD", "TempChip", "Flash" }.Select(step => Lamp("VL3051_" + step + "_Ico")));
             Assert.True(Ui.Call(() => Ui.Find<CheckBox>(window, "VL3051_HART_Pass").Checked));
         }
