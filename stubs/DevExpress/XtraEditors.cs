@@ -80,11 +80,21 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
 
-        /// <summary>Horizontal, the default, grows the label with its text; the other modes keep the set size.</summary>
+        /// <summary>
+        /// Horizontal, the default, and Vertical grow the label with its text; None keeps the set size,
+        /// and the text is drawn on one line, cut at the label's bounds.
+        /// </summary>
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Horizontal; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            // Mono's Label draws no line that its height cannot hold whole.
+            if (AutoSize) base.OnPaint(e);
+            else TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.SingleLine);
         }
 
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
