@@ -489,7 +489,7 @@ namespace FenvoVel
                                 state = HART_WAIT_ADDRESS;
                                 frame.delimeter = b;
                                 chk = 0;
-                                sum ^= b;
+                                sum = b;
                             }
                             else
                             {
@@ -725,9 +725,9 @@ namespace FenvoVel
                     {
                         ret = HART_ParseFrame(mHartFrame, mRespBuf, mRespLen);
 
-                        if (ret && (mHartFrame.respCode[0] == 0 || mHartFrame.respCode[0] == 5))
+                        if (!ret || (mHartFrame.respCode[0] != 0 && mHartFrame.respCode[0] != 5))
                         {
-                            ret = true;
+                            ret = false;
                         }
                     }
                 }

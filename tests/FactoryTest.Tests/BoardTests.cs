@@ -46,6 +46,7 @@ namespace FactoryTest.Tests
                 Assert.True(Bench.HartCmd0(uart));
                 Assert.False(Hart.DoCommand(uart, PubData.HartParam.longAddr, 99, null, 0));
                 Assert.Equal(64, Hart.mHartFrame.respCode[0]);
+                Assert.False(Hart.DoCommandOta(uart, 0, 99, null, 0));
                 Assert.False(Hart.DoCommand(uart, new byte[] { 0x26, 0x51, 0, 0, 0 }, 130, null, 0));
                 Assert.Equal(0, Hart.mRespLen);
             }
