@@ -51,7 +51,7 @@ namespace FenvoVel
         /// Formats the timestamp in the current culture's default form, then a tab, the text and a
         /// newline; the type is left out.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return datetime.ToString() + "\t" + text + "\n";
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using FenvoVel;
 using Xunit;
@@ -39,6 +40,14 @@ namespace FactoryTest.Tests
         {
             Assert.Equal(1.24f, Common.COM_ftof(1.235f, 2));
             Assert.Equal(1.2346f, Common.COM_ftof(1.23456789f, 6));
+        }
+
+        [Fact]
+        public void Msg_FormatsAsTimeTabTextAlsoThroughAnObject()
+        {
+            var time = new DateTime(2026, 12, 18, 9, 30, 0);
+            object msg = new Msg(time, "text", MsgType.Information);
+            Assert.Equal(time + "\ttext\n", msg.ToString());
         }
     }
 }
