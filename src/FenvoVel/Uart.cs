@@ -139,9 +139,9 @@ namespace FenvoVel
         }
 
         /// <summary>
-        /// The first Read blocks up to ReadTimeout for data, and a timeout there ends the loop with
-        /// 0 returned. After each chunk it sleeps mByteDelay and stops if nothing more has arrived;
-        /// otherwise it reads what is waiting.
+        /// The first Read blocks up to ReadTimeout for data. A Read that fails ends the loop with the
+        /// bytes received so far, 0 when the first one times out. After each chunk it sleeps
+        /// mByteDelay and stops if nothing more has arrived; otherwise it reads what is waiting.
         /// </summary>
         public int Receive(byte[] recvBuf, int bufLen)
         {
@@ -157,6 +157,7 @@ namespace FenvoVel
                 }
                 catch
                 {
+                    len = 0;
                 }
 
                 if (len > 0)
