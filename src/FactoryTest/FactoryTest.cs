@@ -869,7 +869,11 @@ namespace FactoryTest
                 }
                 else
                 {
-                    FenvoVel.Ammeter.ReadCurrent(FenvoVel.PubData.DevUart.ammeter, mRunData.ammeterType, out fCurrent);
+                    //读取失败不计为合格
+                    if (!FenvoVel.Ammeter.ReadCurrent(FenvoVel.PubData.DevUart.ammeter, mRunData.ammeterType, out fCurrent))
+                    {
+                        fCurrent = float.NaN;
+                    }
                     //
                     if (fCurrent < mRunData.fMinCurrent || Math.Abs(FenvoVel.Common.GetTimeStampSeconds() - mRunData.timestemp) > 8)
                     {

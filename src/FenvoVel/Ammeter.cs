@@ -113,16 +113,16 @@ namespace FenvoVel
 	            {
 	                uart.Send(sSetCmds[i]);
 	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
-	                // The buffer is never cleared between reads, so bytes left from an earlier,
-	                // longer reply can still be present after the new ones.
-	                if(iRecv >= 4 && System.Text.Encoding.Default.GetString(mRespBuf).Trim((char)0).Contains("=>\r\n"))
+	                // Only the bytes of this reply are decoded, since the buffer is never cleared and
+	                // can still hold the tail of an earlier, longer reply.
+	                if(iRecv >= 4 && System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0).Contains("=>\r\n"))
 	                    continue;
 	                bRet = false;
 	                break;
 	            }
 	        }
 	        catch
-	        {}
+	        {bRet = false;}
 	            // Reached after the catch as well, so the port is closed even when a send or
 	            // receive throws.
 	            uart.Close();
@@ -151,18 +151,16 @@ namespace FenvoVel
 	            // text before the first CR.
 	            if(iRecv > 6)
 	            {
-	                string result = System.Text.Encoding.Default.GetString(mRespBuf).Trim((char)0);;
+	                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0);;
 	                if(result.Contains("\r\n=>"))
 	                {
 	                	string[] lines = result.Split('\r');
 	                	if(lines.Count() > 1)
 	                	{
-	                 		// If parsing fails, current becomes 0 and the call still reports
-	                 		// success.
-	                 		float.TryParse(lines[0], out current);
+	                 		// If parsing fails, current becomes 0 and the call reports failure.
+	                 		bRet = float.TryParse(lines[0], out current);
 	                 		// The meter reports amps; for example 0.0125 A becomes 12.5 mA.
 	                 		current = current * 1000; //mA
-	                 		bRet = true;
 	                 	}
 	                }                
 	            }
@@ -205,13 +203,13 @@ namespace FenvoVel
                 iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
                 // Fails unless the function query reply contains "DCI", meaning DC current mode is
                 // active.
-                if(iRecv < 3 || !System.Text.Encoding.Default.GetString(mRespBuf).Trim((char)0).Contains("DCI"))
+                if(iRecv < 3 || !System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0).Contains("DCI"))
 	            {
 	                bRet = false;
 	            }
 	        }
 	        catch
-	        {}
+	        {bRet = false;}
             uart.Close();
             return bRet;
         }
@@ -240,18 +238,17 @@ namespace FenvoVel
 	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
 		            if(iRecv > 6)
 		            {
-		                string result = System.Text.Encoding.Default.GetString(mRespBuf).Trim((char)0);;
+		                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0);;
 		                if(result.Contains("\n"))
 		                {
 		                	string[] lines = result.Split('\n');
 		                	if(lines.Count() < 1)
 		                	    continue;
 		                	
-		                 	// Only the first line is parsed; a parse failure still counts as
-		                 	// success, with a value of 0.
-		                 	float.TryParse(lines[0], out current);
+		                 	// Only the first line is parsed; a parse failure counts as a failed
+		                 	// read, with a value of 0.
+		                 	bRet = float.TryParse(lines[0], out current);
 		                 	current = current * 1000; //mA
-		                 	bRet = true;
 		                 	break;
 		                }                
 		            }
@@ -305,8 +302,9 @@ namespace FenvoVel
                         mbSession.Timeout = 1000;
                         mbSession.Write("*CLS");
                         mbSession.Write("CONF:CURR:DC");
-                        // A long integration time makes each reading slow, which is why the
-                        // timeout is raised to 3000 ms afterwards.
+                        // A long integration time makes each reading slow: three samples of 100
+                        // power-line cycles take about 6 s at 50 Hz, so the timeout is raised to
+                        // 10000 ms afterwards.
                         mbSession.Write("SENS:CURR:DC:NPLC 100");
                         mbSession.Write("TRIG:DELAY 0");
                         mbSession.Write("TRIGger:SOURce IMMediate");
@@ -314,19 +312,33 @@ namespace FenvoVel
                         // comma-separated values.
                         mbSession.Write("SAMPle:COUNt 3");
                         mbSession.Write("DATA:FEED RDG_STORE");
-                        mbSession.Timeout = 3000;
+                        mbSession.Timeout = 10000;
                         bRet = true;
                     }
-                    catch{mbSession = null;}
+                    catch{mbSession.Dispose(); mbSession = null;}
                     break;
                 }
             }
             return bRet;
         }
         
+        /// <summary>
+        /// Returns the instrument to local control and closes the session, as Init does with one
+        /// left from an earlier call.
+        /// </summary>
         static public bool DeInit(Uart uart)
         {
-           return true;
+            if(null != mbSession)
+            {
+                try
+                {
+                    mbSession.Write("system:local");
+                    mbSession.Dispose();
+                }
+                catch{}
+                mbSession = null;
+            }
+            return true;
         }
         
         /// <summary>
@@ -349,9 +361,9 @@ namespace FenvoVel
                 cur = 0;
                 for(int i = 0; i < split1.Length; i++)
                 {
-                	// A field that fails to parse adds 0 but still counts in the divisor, which
-                	// lowers the average.
-                	float.TryParse(split1[i], out ret);
+                	// A field that fails to parse fails the read, leaving current at 0.
+                	if(!float.TryParse(split1[i], out ret))
+                	    return bRet;
                 	cur += (ret * 1000); //mA
                 }
                 current = cur / split1.Length;
@@ -386,8 +398,8 @@ namespace FenvoVel
 	                "CURR:RANG 0.100000\r\n",
 	                "CURR:NPLC 100\r\n"
 	            };
-	            // Setup always reports success once the port opens, because replies are read but
-	            // not checked.
+	            // Setup reports success once the port opens unless a send or receive throws,
+	            // because replies are read but not checked.
 	            bRet = true;
 	            // DTR is set on every call because each call reopens the port.
 	            uart.mSerialPort.ReadTimeout = 200;
@@ -400,7 +412,7 @@ namespace FenvoVel
 	            }
 	        }
 	        catch
-	        {}
+	        {bRet = false;}
             uart.Close();
             return bRet;
         }
@@ -431,7 +443,7 @@ namespace FenvoVel
                 }
             }
             catch
-            {}
+            {bRet = false;}
             uart.Close();
             return bRet;
         }
@@ -457,16 +469,15 @@ namespace FenvoVel
 	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
 		            if(iRecv > 6)
 		            {
-		                string result = System.Text.Encoding.Default.GetString(mRespBuf).Trim((char)0);;
+		                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0);;
 		                if(result.Contains("\n"))
 		                {
 		                	string[] lines = result.Split('\n');
 		                	if(lines.Count() < 1)
 		                	    continue;
 
-		                 	float.TryParse(lines[0], out current);
+		                 	bRet = float.TryParse(lines[0], out current);
 		                 	current = current * 1000; //mA
-		                 	bRet = true;
 		                 	break;
 		                }                
 		            }

@@ -1,11 +1,13 @@
 /*
  * Stand-in for the bench's ammeters: the 8808A, DM3058, 34401A and M3500A text commands that the
- * drivers in src/FenvoVel/Ammeter.cs send, answered with the current given at the start.
+ * drivers in src/FenvoVel/Ammeter.cs send, answered with the current given at the start, a reading
+ * taking the integration time that the NPLC and sample count settings give at 50 Hz mains.
  */
 using System;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 
 namespace HartBoard
 {
@@ -16,6 +18,8 @@ namespace HartBoard
         readonly string amps;
         readonly Stream output;
         bool dcCurrent;
+        double cycles;
+        int samples = 1;
 
         public Meter(string model, double amps, Stream output)
         {
@@ -45,6 +49,10 @@ namespace HartBoard
 
         string Answer(string command)
         {
+            string[] words = command.Split(' ');
+            if (words[0].EndsWith("NPLC")) cycles = double.Parse(words[1], CultureInfo.InvariantCulture);
+            if (words[0] == "SAMPLE:COUNT") samples = int.Parse(words[1]);
+            if (command == "READ?") Thread.Sleep((int)(samples * cycles * 20));
             switch (model)
             {
                 case "8808A":

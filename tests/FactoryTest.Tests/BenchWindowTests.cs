@@ -164,6 +164,13 @@ namespace FactoryTest.Tests
                 WaitForRunEnd();
                 Assert.Equal(Green, Lamp("VL3051_MinCurrent_Ico"));
 
+                // A meter of another model gives no reading, and no reading is no pass.
+                Select("VL3051_Ammeter_Type", "DM3058");
+                Ui.Click(window, "VL3051_Start");
+                WaitForRunEnd();
+                Assert.Equal(Red, Lamp("VL3051_MinCurrent_Ico"));
+                Select("VL3051_Ammeter_Type", "8808A");
+
                 Set("VL3051_MinCurrent_Limit", "0.4");
                 Ui.Click(window, "VL3051_Start");
                 Ui.WaitUntil(() => Text("VL3051_Start") == "停止");
