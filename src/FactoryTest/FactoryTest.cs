@@ -258,9 +258,11 @@ namespace FactoryTest
                 if (dllVerLocal < dllVerOnline)
                 {
                     //更新自动升级程序及配置文件
-                    FenvoVel.Upgrade.Download(mUpgradeExeUrl, mUpgradeName, mRunDir, mUpgradeName);
-                    FenvoVel.Profile.WriteIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, dllVerOnline, mRunDir + mIniName);
-                    FenvoVel.Profile.WriteStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, FenvoVel.Profile.ReadStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, mRunDir + mIniName_), mRunDir + mIniName);
+                    if (FenvoVel.Upgrade.Download(mUpgradeExeUrl, mUpgradeName, mRunDir, mUpgradeName))
+                    {
+                        FenvoVel.Profile.WriteIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, dllVerOnline, mRunDir + mIniName);
+                        FenvoVel.Profile.WriteStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, FenvoVel.Profile.ReadStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, mRunDir + mIniName_), mRunDir + mIniName);
+                    }
                 }
                 //检查应用程序版本
                 Int32 appVerLocal = SW_VER_CODE;

@@ -26,6 +26,8 @@ namespace FenvoVel
             // Each pair is joined with no separator, so url and prjPath must already end with one.
             string fileUrl = url + downloadFileName;
             string filePath = prjPath + saveFileName;
+            Stream inStream = null;
+            Stream outStream = null;
 
             try
             {
@@ -34,9 +36,9 @@ namespace FenvoVel
                 // which is left at its default.
                 request.Timeout = 2000;
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Stream inStream = response.GetResponseStream();
+                inStream = response.GetResponseStream();
                 // FileMode.Create overwrites any existing file of that name.
-                Stream outStream = new FileStream(filePath, FileMode.Create);
+                outStream = new FileStream(filePath, FileMode.Create);
                 int readBytesCount = inStream.Read(buffer, 0, buffer.Length);
                 while (readBytesCount > 0)
                 {
@@ -53,7 +55,17 @@ namespace FenvoVel
             }
             catch
             {
-                // Any failure, from a bad URL to a write error, returns false with no detail.
+                // Any failure, from a bad URL to a write error, returns false with no detail; the
+                // streams opened so far are closed and a partly written file is deleted.
+                if (outStream != null)
+                {
+                    outStream.Close();
+                    File.Delete(filePath);
+                }
+                if (inStream != null)
+                {
+                    inStream.Close();
+                }
                 return false;
             }
         }
