@@ -866,7 +866,7 @@ namespace FactoryTest
                 if (!mRunData.bMinCurrentSet)
                 {
                     mRunData.bMinCurrentSet = true;
-                    mRunData.timestemp = FenvoVel.Common.GetTimeStampSeconds();
+                    mRunData.timestamp = FenvoVel.Common.GetTimeStampSeconds();
                     FenvoVel.Ammeter.InitConfig(FenvoVel.PubData.DevUart.ammeter, mRunData.ammeterType);
                 }
                 else
@@ -877,7 +877,7 @@ namespace FactoryTest
                         fCurrent = float.NaN;
                     }
                     //
-                    if (fCurrent < mRunData.fMinCurrent || Math.Abs(FenvoVel.Common.GetTimeStampSeconds() - mRunData.timestemp) > 8)
+                    if (fCurrent < mRunData.fMinCurrent || Math.Abs(FenvoVel.Common.GetTimeStampSeconds() - mRunData.timestamp) > 8)
                     {
                         VL3051_NextStep();
                         //

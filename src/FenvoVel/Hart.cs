@@ -28,7 +28,7 @@ namespace FenvoVel
         /// </summary>
         private const byte HART_IO_IDLE = 0;
         private const byte HART_WAIT_NEXT_PREAMBLE = 1;
-        private const byte HART_WAIT_DELIMETER = 2;
+        private const byte HART_WAIT_DELIMITER = 2;
         private const byte HART_WAIT_ADDRESS = 3;
         private const byte HART_WAIT_CMD_NO = 4;
         private const byte HART_WAIT_LEN = 5;
@@ -54,7 +54,7 @@ namespace FenvoVel
         /// Accepts only the six delimiter bytes listed; any other byte sends the parser back to
         /// idle.
         /// </summary>
-        private static bool hartIsValidDelimeter(byte c)
+        private static bool hartIsValidDelimiter(byte c)
         {
             switch (c)
             {
@@ -466,7 +466,7 @@ namespace FenvoVel
                     case HART_WAIT_NEXT_PREAMBLE:
                         if (b == 0xff)
                         {
-                            state = HART_WAIT_DELIMETER;
+                            state = HART_WAIT_DELIMITER;
                         }
                         else
                         {
@@ -474,20 +474,20 @@ namespace FenvoVel
                         }
                         break;
 
-                    case HART_WAIT_DELIMETER:
+                    case HART_WAIT_DELIMITER:
                         if (b == 0xff)
                         {  //skip more preamble
                             break;
                         }
 
-                        if (hartIsValidDelimeter(b))
+                        if (hartIsValidDelimiter(b))
                         {
                             // The low six bits pick the frame form: 1 and 6 carry a response code
                             // after the count, while 2 goes straight to data.
                             if ((b & 0x3f) == 2 || (b & 0x3f) == 6 || (b & 0x3f) == 1)
                             {
                                 state = HART_WAIT_ADDRESS;
-                                frame.delimeter = b;
+                                frame.delimiter = b;
                                 chk = 0;
                                 sum = b;
                             }
@@ -505,7 +505,7 @@ namespace FenvoVel
                     case HART_WAIT_ADDRESS:
                         // Delimiter bit 0x80 set means a five-byte address follows; otherwise a
                         // single address byte.
-                        if ((frame.delimeter & 0x80) == 0x80)	//master address
+                        if ((frame.delimiter & 0x80) == 0x80)	//master address
                         {
                             frame.address[chk++] = b;
                             sum ^= b;
@@ -539,7 +539,7 @@ namespace FenvoVel
                         {
                             state = HART_WAIT_CHK;
                         }
-                        else if ((frame.delimeter & 0x3f) == 0x06 || (frame.delimeter & 0x3f) == 0x01)
+                        else if ((frame.delimiter & 0x3f) == 0x06 || (frame.delimiter & 0x3f) == 0x01)
                         {
                             // For forms 1 and 6, the first two counted bytes are the response
                             // code; byteCount 5 gives two response-code bytes and then three data
@@ -748,7 +748,7 @@ namespace FenvoVel
     public class HartFrame
     {
         [MarshalAs(UnmanagedType.U1)]
-        public byte delimeter;
+        public byte delimiter;
 
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
         public byte[] address;

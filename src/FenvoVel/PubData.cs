@@ -20,7 +20,7 @@ namespace FenvoVel
             public bool bMinCurrentSet;
             public float fMinCurrent;
             public int PAD, TAD;
-            public uint timestemp;
+            public uint timestamp;
             public bool bWaitUserConfirm, bUserConfirmed;
 
             public int sendCmdCnt;
@@ -93,7 +93,7 @@ namespace FenvoVel
             public static byte devVer;
             public static byte hwVer;
             public static byte swVer;
-            public static int subVwr;
+            public static int subVer;
             public static byte pollAddr;
             public static int devID;
             public static string devSN;

@@ -30,7 +30,7 @@ namespace FactoryTest.Tests
 
             byte[] shortReply = { 0xFF, 0xFF, 0x06, 0x00, 0x00, 0x02, 0x40, 0x00, 0x44 };
             Assert.True(Hart.HART_ParseFrame(frame, shortReply, shortReply.Length));
-            Assert.Equal(0x06, frame.delimeter);
+            Assert.Equal(0x06, frame.delimiter);
             Assert.Equal(64, frame.respCode[0]);
         }
 
