@@ -18,7 +18,7 @@ namespace FactoryTest
         private static readonly string mUpgradeName = "upgrade.exe";                                      //自动更新程序
         private static readonly string mAppName = "FactoryTest.exe";                                      //应用程序
         private static readonly string mIniName = "config.ini";                                           //配置文件
-        private static readonly string mIniName_ = "config_.ini";                                         //在线配置文件
+        private static readonly string mOnlineIniName = "config_.ini";                                    //在线配置文件
         private static String mRunDir = System.Windows.Forms.Application.StartupPath + "\\";
         protected override CreateParams CreateParams
         {
@@ -230,7 +230,7 @@ namespace FactoryTest
         #region 自动更新
         private void StartUpgradeProcess()
         {
-            string arg = mAppUrl + "|" + mAppName + "|" + mIniName + "|" + mIniName_;
+            string arg = mAppUrl + "|" + mAppName + "|" + mIniName + "|" + mOnlineIniName;
             
             if (File.Exists(mRunDir + mUpgradeName))
             {
@@ -245,28 +245,28 @@ namespace FactoryTest
         }
         private void ToolStripMenuItemVer_Click(object sender, EventArgs e)
         {
-            if (FenvoVel.Upgrade.Download(mAppUrl, mIniName, mRunDir, mIniName_))
+            if (FenvoVel.Upgrade.Download(mAppUrl, mIniName, mRunDir, mOnlineIniName))
             {
                 //本地配置文件不存在，以在线版本为默认版本
                 if (!File.Exists(mRunDir + mIniName))
                 {
-                    File.Copy(mRunDir + mIniName_, mRunDir + mIniName, true);
+                    File.Copy(mRunDir + mOnlineIniName, mRunDir + mIniName, true);
                 }
                 //检查自动升级程序
-                Int32 dllVerLocal = FenvoVel.Profile.ReadIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, mRunDir + mIniName);
-                Int32 dllVerOnline = FenvoVel.Profile.ReadIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, mRunDir + mIniName_);
-                if (dllVerLocal < dllVerOnline)
+                Int32 upgradeVerLocal = FenvoVel.Profile.ReadIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, mRunDir + mIniName);
+                Int32 upgradeVerOnline = FenvoVel.Profile.ReadIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, mRunDir + mOnlineIniName);
+                if (upgradeVerLocal < upgradeVerOnline)
                 {
                     //更新自动升级程序及配置文件
                     if (FenvoVel.Upgrade.Download(mUpgradeExeUrl, mUpgradeName, mRunDir, mUpgradeName))
                     {
-                        FenvoVel.Profile.WriteIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, dllVerOnline, mRunDir + mIniName);
-                        FenvoVel.Profile.WriteStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, FenvoVel.Profile.ReadStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, mRunDir + mIniName_), mRunDir + mIniName);
+                        FenvoVel.Profile.WriteIntValue(INI_VER_SECTION, UPGRADE_VERCODE_KEY, upgradeVerOnline, mRunDir + mIniName);
+                        FenvoVel.Profile.WriteStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, FenvoVel.Profile.ReadStringValue(INI_VER_SECTION, UPGRADE_VERNAME_KEY, mRunDir + mOnlineIniName), mRunDir + mIniName);
                     }
                 }
                 //检查应用程序版本
                 Int32 appVerLocal = SW_VER_CODE;
-                Int32 appVerOnline = FenvoVel.Profile.ReadIntValue(INI_VER_SECTION, APP_VERCODE_KEY, mRunDir + mIniName_);
+                Int32 appVerOnline = FenvoVel.Profile.ReadIntValue(INI_VER_SECTION, APP_VERCODE_KEY, mRunDir + mOnlineIniName);
                 if (appVerLocal < appVerOnline)
                 {
                     if (DialogResult.Yes == MessageBox.Show("发现新版本，是否立即升级？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question))

@@ -356,17 +356,17 @@ namespace FenvoVel
                 mbSession.Write("read?");
                 string result = mbSession.ReadString();
                 
-                float cur, ret;
-                string[] split1 = result.Split(',');
-                cur = 0;
-                for(int i = 0; i < split1.Length; i++)
+                float sum, sample;
+                string[] samples = result.Split(',');
+                sum = 0;
+                for(int i = 0; i < samples.Length; i++)
                 {
                 	// A field that fails to parse fails the read, leaving current at 0.
-                	if(!float.TryParse(split1[i], out ret))
+                	if(!float.TryParse(samples[i], out sample))
                 	    return bRet;
-                	cur += (ret * 1000); //mA
+                	sum += (sample * 1000); //mA
                 }
-                current = cur / split1.Length;
+                current = sum / samples.Length;
                 bRet = true;
 	                
 	        }

@@ -264,23 +264,23 @@ namespace FenvoVel {
 			fVal = fVal * (float)Math.Pow(10, iPrecision);
 			
 			int iBit2;
-			int sRet = (int)fVal;
+			int iRet = (int)fVal;
 			float ret;
 			
-			int Dec2 = (int)((fVal - sRet) * 100);
+			int Dec2 = (int)((fVal - iRet) * 100);
 			iBit2 = Dec2 / 10;
 			if(iBit2 >= 6)
-				sRet++;
+				iRet++;
 			else if(iBit2 == 5)
 			{
 				if((Dec2 % 10) != 0)
-					sRet++;
-				else if((sRet % 10) % 2 != 0)
-					sRet++;
+					iRet++;
+				else if((iRet % 10) % 2 != 0)
+					iRet++;
 			}
-			sRet *= SignFactor;
+			iRet *= SignFactor;
 			
-			ret = (float) (sRet / Math.Pow(10, iPrecision));
+			ret = (float) (iRet / Math.Pow(10, iPrecision));
 			return ret;
 		}
     }

@@ -443,11 +443,11 @@ namespace FenvoVel
         public static bool HART_ParseFrame(HartFrame frame, byte[] data, int dataLen)
         {
             byte state = HART_IO_IDLE;
-            // share counts the two response-code bytes that byteCount includes, so the data phase
-            // stops two bytes sooner for those frames.
-            byte share = 0;
+            // respCodeLen counts the two response-code bytes that byteCount includes, so the data
+            // phase stops two bytes sooner for those frames.
+            byte respCodeLen = 0;
             byte sum = 0;
-            byte chk = 0;
+            byte fieldPos = 0;
 
             int i = 0;
             byte b;
@@ -488,7 +488,7 @@ namespace FenvoVel
                             {
                                 state = HART_WAIT_ADDRESS;
                                 frame.delimiter = b;
-                                chk = 0;
+                                fieldPos = 0;
                                 sum = b;
                             }
                             else
@@ -507,12 +507,12 @@ namespace FenvoVel
                         // single address byte.
                         if ((frame.delimiter & 0x80) == 0x80)	//master address
                         {
-                            frame.address[chk++] = b;
+                            frame.address[fieldPos++] = b;
                             sum ^= b;
-                            if (chk >= 5)
+                            if (fieldPos >= 5)
                             {
                                 state = HART_WAIT_CMD_NO;
-                                chk = 0;
+                                fieldPos = 0;
                             }
                         }
                         else
@@ -532,7 +532,7 @@ namespace FenvoVel
                     case HART_WAIT_LEN:
                         frame.byteCount = b;
                         sum ^= b;
-                        chk = 0;
+                        fieldPos = 0;
                         // A zero byte count goes straight to the checksum, skipping the response
                         // code and data.
                         if (b == 0)
@@ -545,22 +545,22 @@ namespace FenvoVel
                             // code; byteCount 5 gives two response-code bytes and then three data
                             // bytes.
                             state = HART_WAIT_RESP_CODE;
-                            share = 2;
+                            respCodeLen = 2;
                         }
                         else
                         {
                             state = HART_WAIT_DATA;
-                            share = 0;
+                            respCodeLen = 0;
                         }
                         break;
 
                     case HART_WAIT_RESP_CODE:
-                        frame.respCode[chk++] = b;
+                        frame.respCode[fieldPos++] = b;
                         sum ^= b;
-                        if (chk >= 2)
+                        if (fieldPos >= 2)
                         {
                             state = HART_WAIT_DATA;
-                            chk = 0;
+                            fieldPos = 0;
                             // A byteCount of 2 means the response code was the whole payload.
                             if (frame.byteCount == 2)	//data len=0
                             {
@@ -570,14 +570,14 @@ namespace FenvoVel
                         break;
 
                     case HART_WAIT_DATA:
-                        frame.data[chk++] = b;
+                        frame.data[fieldPos++] = b;
                         sum ^= b;
-                        // byteCount 5 with share 2 stops after three data bytes; with share 0 it
-                        // stops after five.
-                        if ((chk + share) >= frame.byteCount)
+                        // byteCount 5 with respCodeLen 2 stops after three data bytes; with
+                        // respCodeLen 0 it stops after five.
+                        if ((fieldPos + respCodeLen) >= frame.byteCount)
                         {
                             state = HART_WAIT_CHK;
-                            chk = 0;
+                            fieldPos = 0;
                         }
                         break;
 
