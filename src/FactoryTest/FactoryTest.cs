@@ -54,7 +54,6 @@ namespace FactoryTest
             //
             FenvoVel.PubData.DevUart.hart = new FenvoVel.Uart(serialPort_Hart, 1200, 8, Parity.Odd, StopBits.One);
             FenvoVel.PubData.DevUart.hart.Refresh(VL3051_HART_Com);
-            FenvoVel.PubData.DevUart.hart = new FenvoVel.Uart(serialPort_Hart, 1200, 8, Parity.Odd, StopBits.One);
             FenvoVel.PubData.DevUart.hart.Refresh(VL2051_HART_Com);
             FenvoVel.PubData.DevUart.ammeter = new FenvoVel.Uart(serialPort_Ammeter, 9600, 8, Parity.None, StopBits.One);
             FenvoVel.PubData.DevUart.ammeter.Refresh(VL3051_Ammeter_Com);
@@ -289,7 +288,7 @@ namespace FactoryTest
         //定义参数
         private const string TITLE_NAME = "出厂检测   ";
         private const Int32 SW_VER_CODE = 2;
-        private const string SW_VER_NAME = "V" + "1" + "." + "0" + "." + "2";
+        private const string SW_VER_NAME = "V1.0.2";
         private const string INI_VER_SECTION = "VERSION";           //版本ini文件结构
         private const string APP_VERCODE_KEY = "AppVerCode";        //版本代码
         private const string UPGRADE_VERCODE_KEY = "UpgradeVerCode";//版本代码

@@ -115,7 +115,7 @@ namespace FenvoVel
 	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
 	                // Only the bytes of this reply are decoded, since the buffer is never cleared and
 	                // can still hold the tail of an earlier, longer reply.
-	                if(iRecv >= 4 && System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0).Contains("=>\r\n"))
+	                if(iRecv >= 4 && System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim('\0').Contains("=>\r\n"))
 	                    continue;
 	                bRet = false;
 	                break;
@@ -151,7 +151,7 @@ namespace FenvoVel
 	            // text before the first CR.
 	            if(iRecv > 6)
 	            {
-	                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0);;
+	                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim('\0');
 	                if(result.Contains("\r\n=>"))
 	                {
 	                	string[] lines = result.Split('\r');
@@ -203,7 +203,7 @@ namespace FenvoVel
                 iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
                 // Fails unless the function query reply contains "DCI", meaning DC current mode is
                 // active.
-                if(iRecv < 3 || !System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0).Contains("DCI"))
+                if(iRecv < 3 || !System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim('\0').Contains("DCI"))
 	            {
 	                bRet = false;
 	            }
@@ -238,7 +238,7 @@ namespace FenvoVel
 	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
 		            if(iRecv > 6)
 		            {
-		                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0);;
+		                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim('\0');
 		                if(result.Contains("\n"))
 		                {
 		                	string[] lines = result.Split('\n');
@@ -469,7 +469,7 @@ namespace FenvoVel
 	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
 		            if(iRecv > 6)
 		            {
-		                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim((char)0);;
+		                string result = System.Text.Encoding.Default.GetString(mRespBuf, 0, iRecv).Trim('\0');
 		                if(result.Contains("\n"))
 		                {
 		                	string[] lines = result.Split('\n');

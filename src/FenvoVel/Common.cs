@@ -44,8 +44,7 @@ namespace FenvoVel {
         public static ushort COM_Crc16 (byte[] pBuf, int startPos, int len)
         {
             ushort wCrc16=0xFFFF;
-            int i = startPos;
-            for ( i = startPos; i < len && i < pBuf.Length; i++) 
+            for (int i = startPos; i < len && i < pBuf.Length; i++) 
             {
                 wCrc16 = (ushort)((wCrc16>> 8)|(wCrc16<< 8));
                 wCrc16^=pBuf[i];
@@ -60,8 +59,7 @@ namespace FenvoVel {
         {
             char[] values = str.ToCharArray();
             System.Array.Reverse(values);
-            string newStr = new string(values); 
-            return newStr;
+            return new string(values);
         }
 
         public static string COM_Md5 (string strText)
@@ -78,13 +76,11 @@ namespace FenvoVel {
         public static string COM_Bytes2String(byte[] data, int length)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder(length*2);
-            string sRet;
             for(int i = 0; i < length; i++)
             {
                 sb.AppendFormat("{0:X2} ", data[i]);
             }
-            sRet = string.Format("{0}", sb);
-            return sRet;
+            return sb.ToString();
         }
         
         /// <summary>
@@ -93,7 +89,6 @@ namespace FenvoVel {
         /// </summary>
         public static string COM_ByteStr2String(string data)
         {
-            string sRet = "";
             byte bTmp = 0;
             // A length of half plus one leaves room for the most bytes that can be built.
             byte[] bResult = new byte[data.Length / 2 + 1];
@@ -126,8 +121,7 @@ namespace FenvoVel {
                 }
             }
             // An odd trailing digit is dropped; trailing NUL characters are trimmed off.
-            sRet = System.Text.Encoding.Default.GetString(bResult, 0, resCnt).Trim((char)0);
-            return sRet;
+            return System.Text.Encoding.Default.GetString(bResult, 0, resCnt).Trim('\0');
         }
         
         /// <summary>

@@ -205,15 +205,11 @@ namespace FenvoVel
         /// </summary>
         public static Int16 HART_PickInt16(byte[] mem, int offset)
         {
-            Int16 res = 0;
-
             mem[offset] ^= mem[offset + 1];
             mem[offset + 1] ^= mem[offset];
             mem[offset] ^= mem[offset + 1];
 
-            res = BitConverter.ToInt16(mem, offset);
-
-            return res;
+            return BitConverter.ToInt16(mem, offset);
         }
 
         /// <summary>
@@ -222,7 +218,6 @@ namespace FenvoVel
         /// </summary>
         public static int HART_PickInt24(byte[] mem, int offset)
         {
-            int res;
             byte[] tmp = new byte[4];
 
             mem[offset] ^= mem[offset + 2];
@@ -234,9 +229,7 @@ namespace FenvoVel
             tmp[2] = mem[offset + 2];
             tmp[3] = 0x00;
 
-            res = BitConverter.ToInt32(tmp, 0);
-
-            return res;
+            return BitConverter.ToInt32(tmp, 0);
         }
 
         /// <summary>
@@ -253,8 +246,7 @@ namespace FenvoVel
             mem[offset + 2] ^= mem[offset + 1];
             mem[offset + 1] ^= mem[offset + 2];
 
-            int res = BitConverter.ToInt32(mem, offset);
-            return res;
+            return BitConverter.ToInt32(mem, offset);
         }
 
         /// <summary>
@@ -271,8 +263,7 @@ namespace FenvoVel
             mem[offset + 2] ^= mem[offset + 1];
             mem[offset + 1] ^= mem[offset + 2];
 
-            float res = BitConverter.ToSingle(mem, offset);
-            return res;
+            return BitConverter.ToSingle(mem, offset);
         }
 
         /// <summary>

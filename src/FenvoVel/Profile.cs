@@ -32,7 +32,7 @@ namespace FenvoVel
             // yields the empty default, on which int.Parse throws FormatException, so the key must
             // exist and hold an integer.
             StringBuilder temp = new StringBuilder(200);
-            int i = GetPrivateProfileString(section, key, "", temp, 200, filePath);
+            GetPrivateProfileString(section, key, "", temp, 200, filePath);
             return int.Parse(temp.ToString());
         }
 
@@ -61,7 +61,7 @@ namespace FenvoVel
             // A missing key or section returns an empty string rather than null, and values over
             // 200 characters are truncated.
             StringBuilder temp = new StringBuilder(200);
-            int i = GetPrivateProfileString(section, key, "", temp, 200, filePath);
+            GetPrivateProfileString(section, key, "", temp, 200, filePath);
             return temp.ToString();
         }
 
