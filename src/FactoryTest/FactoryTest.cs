@@ -427,7 +427,7 @@ namespace FactoryTest
             }
             FenvoVel.PubData.DevUart.hart.Close();
             //检查电流串口
-            if (VL3051_Ammeter_Type.SelectedIndex != 0)
+            if (VL3051_Ammeter_Type.SelectedIndex != FenvoVel.Ammeter.AMMETER_MANUAL)
             {
                 if (VL3051_Ammeter_Com.SelectedIndex < 0)
                 {
@@ -445,7 +445,7 @@ namespace FactoryTest
             }
             else
             {
-                mRunData.ammeterType = 0;
+                mRunData.ammeterType = FenvoVel.Ammeter.AMMETER_MANUAL;
             }
 
             //检查输入
@@ -834,7 +834,7 @@ namespace FactoryTest
         {
             float fCurrent = 0.0f;
             //人机交互式电流测量
-            if (mRunData.ammeterType == 0)
+            if (mRunData.ammeterType == FenvoVel.Ammeter.AMMETER_MANUAL)
             {
                 if (!mRunData.bWaitUserConfirm)
                 {
