@@ -386,7 +386,6 @@ namespace FenvoVel
         static public bool Init(Uart uart)
         {
             bool bRet = false;
-            int  iRecv = 0;
             if(!uart.Open())
                 return bRet;
             
@@ -407,7 +406,7 @@ namespace FenvoVel
 	            for(int i = 0; i < sSetCmds.Count(); i++)
 	            {
 	                uart.Send(sSetCmds[i]);
-	                iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
+	                uart.Receive(mRespBuf, mRespBuf.Length);
 
 	            }
 	        }
@@ -423,7 +422,6 @@ namespace FenvoVel
         static public bool DeInit(Uart uart)
         {
             bool bRet = false;
-            int  iRecv = 0;
             if(!uart.Open())
                 return bRet;
             
@@ -439,7 +437,7 @@ namespace FenvoVel
                 for(int i = 0; i < sSetCmds.Count(); i++)
                 {
                     uart.Send(sSetCmds[i]);
-                    iRecv = uart.Receive(mRespBuf, mRespBuf.Length);
+                    uart.Receive(mRespBuf, mRespBuf.Length);
                 }
             }
             catch
